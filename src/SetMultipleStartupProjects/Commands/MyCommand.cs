@@ -54,7 +54,7 @@ namespace SetMultipleStartupProjects
             {
                 await ThreadHelper.JoinableTaskFactory.SwitchToMainThreadAsync();
                 var projects = await VS.Solutions.GetActiveItemsAsync();
-                var currentSratupProjects = await GetStartUpProjectsAsync();
+                var currentStartupProjects = await GetStartUpProjectsAsync();
                 ((_Solution)dte.Solution).SolutionBuild.StartupProjects = projects.Select(x => x.FullPath).ToArray();
                 return;
             });
