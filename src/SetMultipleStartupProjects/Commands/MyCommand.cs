@@ -41,7 +41,7 @@ namespace SetMultipleStartupProjects
         {
             await ThreadHelper.JoinableTaskFactory.SwitchToMainThreadAsync();
 
-            var startupProjectsUntyped = ((_Solution)dte.Solution).SolutionBuild.StartupProjects;
+            var startupProjectsUntyped = dte.Solution.SolutionBuild.StartupProjects;
             var startupProjects = (from object x in ((object[])startupProjectsUntyped ?? Enumerable.Empty<object>())
                                    select x).ToList();
             return startupProjects;
@@ -55,7 +55,7 @@ namespace SetMultipleStartupProjects
                 await ThreadHelper.JoinableTaskFactory.SwitchToMainThreadAsync();
                 var projects = await VS.Solutions.GetActiveItemsAsync();
                 var currentStartupProjects = await GetStartUpProjectsAsync();
-                ((_Solution)dte.Solution).SolutionBuild.StartupProjects = projects.Select(x => x.FullPath).ToArray();
+                dte.Solution.SolutionBuild.StartupProjects = projects.Select(x => x.FullPath).ToArray();
                 return;
             });
 
