@@ -42,9 +42,8 @@ namespace SetMultipleStartupProjects
             await ThreadHelper.JoinableTaskFactory.SwitchToMainThreadAsync();
 
             var startupProjectsUntyped = dte.Solution.SolutionBuild.StartupProjects;
-            var startupProjects = (from object x in ((object[])startupProjectsUntyped ?? Enumerable.Empty<object>())
-                                   select x).ToList();
-            return startupProjects;
+            return (from object x in ((object[])startupProjectsUntyped ?? Enumerable.Empty<object>())
+                    select x).ToList();
         }
 
 
