@@ -55,7 +55,6 @@ namespace SetMultipleStartupProjects
                 var projects = await VS.Solutions.GetActiveItemsAsync();
                 var currentStartupProjects = await GetStartUpProjectsAsync();
                 dte.Solution.SolutionBuild.StartupProjects = projects.Select(x => x.FullPath).ToArray();
-                return;
             });
 
         }
